@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -59,13 +60,13 @@ namespace TrackMaker4
 
             Piece_Pics = new Image[]
             {
-                Image.FromFile(Dir + @"\verticalP.jpg"),
-                Image.FromFile(Dir+@" \horizontalP.jpg"),
-                Image.FromFile(Dir+@"\TLP.jpg"),
-                Image.FromFile(Dir+@"\TRP.jpg"),
-                Image.FromFile(Dir+@"\BLP.jpg"),
-                Image.FromFile(Dir+@"\BRP.jpg"),
-                Image.FromFile(Dir+@"\Blank.jpg")
+                Image.FromFile(Path.Combine(Dir, "verticalP.jpg")),
+                Image.FromFile(Path.Combine(Dir, "horizontalP.jpg")),
+                Image.FromFile(Path.Combine(Dir, "TLP.jpg")),
+                Image.FromFile(Path.Combine(Dir, "TRP.jpg")),
+                Image.FromFile(Path.Combine(Dir, "BLP.jpg")),
+                Image.FromFile(Path.Combine(Dir, "BRP.jpg")),
+                Image.FromFile(Path.Combine(Dir, "Blank.jpg"))
             };
 
             id = 0;
@@ -89,13 +90,13 @@ namespace TrackMaker4
 
             Piece_Pics = new Image[]
             {
-                Image.FromFile(Dir+@"\verticalP.jpg"),
-                Image.FromFile(Dir+@" \horizontalP.jpg"),
-                Image.FromFile(Dir+@"\TLP.jpg"),
-                Image.FromFile(Dir+@"\TRP.jpg"),
-                Image.FromFile(Dir+@"\BLP.jpg"),
-                Image.FromFile(Dir+@"\BRP.jpg"),
-                Image.FromFile(Dir+@"\Blank.jpg")
+                Image.FromFile(Path.Combine(Dir, "verticalP.jpg")),
+                Image.FromFile(Path.Combine(Dir, "horizontalP.jpg")),
+                Image.FromFile(Path.Combine(Dir, "TLP.jpg")),
+                Image.FromFile(Path.Combine(Dir, "TRP.jpg")),
+                Image.FromFile(Path.Combine(Dir, "BLP.jpg")),
+                Image.FromFile(Path.Combine(Dir, "BRP.jpg")),
+                Image.FromFile(Path.Combine(Dir, "Blank.jpg"))
             };
 
             Turnout_Images = new Image[6, 6];
@@ -105,7 +106,7 @@ namespace TrackMaker4
             {
                 for (int j = 0; j < 6; j++)
                 {
-                    string imgPath = Dir + @"\T_" + i + "_" + j + ".jpg";
+                    string imgPath = Path.Combine(Dir, "T_" + i + "_" + j + ".jpg");
                     Turnout_Images[i, j] = Image.FromFile(imgPath);
                 }
             }

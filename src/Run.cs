@@ -60,12 +60,12 @@ namespace TrackMaker4
 
             Piece_Images = new Image[]
                 {
-                Image.FromFile(Dir.ToString() + "\\verticalP.jpg"),
-                Image.FromFile(Dir.ToString() + " \\horizontalP.jpg"),
-                Image.FromFile(Dir.ToString() + "\\TLP.jpg"),
-                Image.FromFile(Dir.ToString() + "\\TRP.jpg"),
-                Image.FromFile(Dir.ToString() + "\\BLP.jpg"),
-                Image.FromFile(Dir.ToString() + "\\BRP.jpg")
+                Image.FromFile(Path.Combine(Dir, "verticalP.jpg")),
+                Image.FromFile(Path.Combine(Dir, "horizontalP.jpg")),
+                Image.FromFile(Path.Combine(Dir, "TLP.jpg")),
+                Image.FromFile(Path.Combine(Dir, "TRP.jpg")),
+                Image.FromFile(Path.Combine(Dir, "BLP.jpg")),
+                Image.FromFile(Path.Combine(Dir, "BRP.jpg"))
                 };
 
             Colors = new string[] { "Red", "Blue", "Orange", "Green", "Purple" };
@@ -569,7 +569,7 @@ namespace TrackMaker4
             Square fromspot = TakenSpots[A.Tx, A.Ty];
             if (Derailed(fromspot, tospot, A))
             {
-                SoundPlayer soundexplode = new SoundPlayer(Dir.ToString() + "\\Explosion.WAV");
+                SoundPlayer soundexplode = new SoundPlayer(Path.Combine(Dir, "Explosion.WAV"));
                 soundexplode.Play();
 
                 // PerformClick runs bttnStop_Click with train 1's controller as the parent. That
@@ -1047,7 +1047,7 @@ namespace TrackMaker4
                         if (a.Tx == b.Tx && a.Ty == b.Ty)
                         {
                             //play sound
-                            SoundPlayer soundcrash = new SoundPlayer(Dir.ToString() + "\\Crash.WAV");
+                            SoundPlayer soundcrash = new SoundPlayer(Path.Combine(Dir, "Crash.WAV"));
                             soundcrash.Play();
 
                             // PerformClick stops the timer through bttnStopTrains_Click before the
@@ -1188,14 +1188,14 @@ namespace TrackMaker4
         /// </summary>
         private void derail_to_file (int x, int y, string train, int cpin, int ppout)
         {
-            if (!File.Exists(Dir.ToString() + "\\DerailFile.txt"))
+            if (!File.Exists(Path.Combine(Dir, "DerailFile.txt")))
             {
-                using (StreamWriter sw = File.CreateText(Dir.ToString() + "\\DerailFile.txt"))
+                using (StreamWriter sw = File.CreateText(Path.Combine(Dir, "DerailFile.txt")))
                 {
                     sw.WriteLine("DerailFile");
                 }
             }
-            using (StreamWriter sw = File.AppendText(Dir.ToString() + "\\DerailFile.txt"))
+            using (StreamWriter sw = File.AppendText(Path.Combine(Dir, "DerailFile.txt")))
             {
                 sw.WriteLine("X:" + x.ToString());
                 sw.WriteLine("Y:" + y.ToString());
