@@ -386,14 +386,15 @@ namespace TrackMaker4
                 if (Convert.ToInt32(gbx.Tag) == t.Id)
                     t.Stopped = false;
             }
+            NumericUpDown nudSpeed = gbx.Controls.OfType<NumericUpDown>().First();
             for (int i = 0; i < Trains.Count; i++)
             {
                 Train t = Trains[i];
-                if (nudSpeed1.Value != 0)
+                if (nudSpeed.Value != 0 && Convert.ToInt32(gbx.Tag) == t.Id)
                 {
                     // Speed is 10 minus the control value. A value of 0 is skipped here;
                     // nudSpeed_ValueChanged sets Speed to 0 for that case.
-                    t.Speed = 10 - Convert.ToInt32(nudSpeed1.Value);
+                    t.Speed = 10 - Convert.ToInt32(nudSpeed.Value);
                 }
             }
         }
@@ -572,10 +573,9 @@ namespace TrackMaker4
                 SoundPlayer soundexplode = new SoundPlayer(Path.Combine(Dir, "Explosion.WAV"));
                 soundexplode.Play();
 
-                // PerformClick runs bttnStop_Click with train 1's controller as the parent. That
-                // sets that controller's speed box to 0 and marks the train whose Id equals that
-                // box's Tag as stopped.
-                bttnStop1.PerformClick();
+                // PerformClick runs bttnStop_Click with the derailed train's own controller as the
+                // parent. That sets its speed box to 0 and marks the train as stopped.
+                Tcontrollers[A.Id].Controls.OfType<Button>().First(b => b.Text == "STOP").PerformClick();
                 A.Stopped = true;
 
                 bttnGoTrains.Enabled = false;
@@ -1053,7 +1053,7 @@ namespace TrackMaker4
                             // PerformClick stops the timer through bttnStopTrains_Click before the
                             // message box blocks.
                             bttnStopTrains.PerformClick();
-                            MessageBox.Show("Collision of Tester and Tester1");
+                            MessageBox.Show("Collision of Train " + a.Id.ToString() + " and Train " + b.Id.ToString());
                             bttnGo1.Enabled = false;
 
                             //disable controller
