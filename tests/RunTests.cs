@@ -19,11 +19,6 @@ namespace TrackMaker4.Tests
             return maker;
         }
 
-        static bool AddTrainEnabled(Run run)
-        {
-            return run.MainMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "Add Train").Enabled;
-        }
-
         [Fact]
         public void SetboardShowsTheGridTurnoutsBlackAndControllersHidden()
         {
@@ -122,7 +117,7 @@ namespace TrackMaker4.Tests
                 Assert.True(Square(run, 1, 0).Enabled);
                 Assert.False(Square(run, 2, 0).Enabled);
                 Assert.False(Get<Button>(run, "bttnGoTrains").Enabled);
-                Assert.False(AddTrainEnabled(run));
+                Assert.False(MenuItem(run, "Add Train").Enabled);
             });
         }
 
@@ -272,7 +267,7 @@ namespace TrackMaker4.Tests
                 Assert.False(Square(run, 1, 0).Enabled);
                 Assert.False(Get<Button>(run, "bttnStopTrains").Enabled);
                 Assert.True(Get<Button>(run, "bttnGoTrains").Enabled);
-                Assert.True(AddTrainEnabled(run));
+                Assert.True(MenuItem(run, "Add Train").Enabled);
             });
         }
     }

@@ -28,7 +28,7 @@ namespace TrackMaker4.Tests
         {
             using (Form1 maker = Grid(1, 1))
             {
-                PictureBox shown = (PictureBox)Get<GroupBox>(maker, "groupBox2").Controls.OfType<PictureBox>().Single();
+                PictureBox shown = Get<GroupBox>(maker, "groupBox2").Controls.OfType<PictureBox>().Single();
                 Image before = shown.Image;
                 Get<ComboBox>(maker, "cmbboxPiece").SelectedIndex = BRP;
                 Assert.NotNull(shown.Image);

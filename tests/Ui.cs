@@ -127,9 +127,14 @@ namespace TrackMaker4.Tests
             return seen;
         }
 
+        public static ToolStripItem MenuItem(Run run, string text)
+        {
+            return run.MainMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == text);
+        }
+
         public static void Menu(Run run, string text)
         {
-            run.MainMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == text).PerformClick();
+            MenuItem(run, text).PerformClick();
         }
 
         /// <summary>Add Train with the dialog filled in; returns the messages it gave.</summary>
