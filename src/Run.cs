@@ -1050,9 +1050,9 @@ namespace TrackMaker4
                             SoundPlayer soundcrash = new SoundPlayer(Path.Combine(Dir, "Crash.WAV"));
                             soundcrash.Play();
 
-                            // PerformClick stops the timer through bttnStopTrains_Click before the
-                            // message box blocks.
-                            bttnStopTrains.PerformClick();
+                            // bttnStopTrains_Click stops the timer before the message box blocks, even
+                            // when a derailment has already disabled the button.
+                            bttnStopTrains_Click(bttnStopTrains, EventArgs.Empty);
                             MessageBox.Show("Collision of Train " + a.Id.ToString() + " and Train " + b.Id.ToString());
                             bttnGo1.Enabled = false;
 

@@ -255,6 +255,26 @@ namespace TrackMaker4.Tests
         }
 
         [Fact]
+        public void CollisionWithADerailedTrainStillStopsTheRun()
+        {
+            InRun(TurnoutRing(), run =>
+            {
+                AddTrain(run, 1, 0);
+                AddTrain(run, 2, 1, "Top");
+                Click(run, "bttnGoTrains");
+                Square(run, 1, 0).PerformClick();
+                Get<NumericUpDown>(run, "nudSpeed1").Value = 6;
+                Click(run, "bttnGo1");
+                Assert.Equal(new[] { "Train 0 crashed at 1,2. Derailed!" }, Tick(run, 8));
+
+                Get<NumericUpDown>(run, "nudSpeed2").Value = 6;
+                Click(run, "bttnGo2");
+                Assert.Equal(new[] { "Collision of Train 0 and Train 1", "Collision of Train 1 and Train 0" }, Tick(run, 8));
+                Assert.False(Field<Timer>(run, "tmrMoveTrains").Enabled);
+            });
+        }
+
+        [Fact]
         public void StopTrainsEndsTheRun()
         {
             InRun(TurnoutRing(), run =>

@@ -98,7 +98,9 @@ namespace TrackMaker4.Tests
         public static void InRun(Form1 maker, Action<Run> act)
         {
             failure = null;
-            WhenShown<Run>(r => true, act);
+            // Tick moves the trains; the run's own timer keeps its state but is slowed so that it
+            // never fires inside a test's message boxes.
+            WhenShown<Run>(r => true, r => { Field<Timer>(r, "tmrMoveTrains").Interval = 3600000; act(r); });
             Get<Button>(maker, "bttnRun").PerformClick();
             maker.Close();
             if (failure != null)
