@@ -154,11 +154,15 @@ namespace TrackMaker4
 
             //create grid buttons
             tempx = grid_horizontal_margin; tempy = 25;
-            for (int i = 0; i < xvals; i++)
+            // The right side labels the rows, one for each y value.
+            for (int j = 0; j < yvals; j++)
             {
                 gbxIndexLabelsR.Controls.Add(new Label { Location = new Point(tempx, tempy),
-                    Width = 30, Height = 25, Text = i.ToString() });
+                    Width = 30, Height = 25, Text = j.ToString() });
                 tempy += 27;
+            }
+            for (int i = 0; i < xvals; i++)
+            {
                 for (int j = 0; j < yvals; j++)
                 {
                     // An inactive spot still gets a button, so the grid has no gaps. It is not a
@@ -216,7 +220,7 @@ namespace TrackMaker4
             //column index controls
             tempx = 25;
             tempy = grid_horizontal_margin;
-            for (int j = 0; j < Yvals; j ++)
+            for (int j = 0; j < Xvals; j ++)
             {
                 gbxIndexLabelsC.Controls.Add(new Label
                 {

@@ -22,18 +22,24 @@ namespace TrackMaker4.Tests
         [Fact]
         public void SetboardShowsTheGridTurnoutsBlackAndControllersHidden()
         {
-            InRun(Ring(HORIZ, TRP), run =>
+            Form1 maker = Grid(4, 3);
+            Lay(maker, 1, 0, HORIZ, TRP);
+            Lay(maker, 2, 0, HORIZ);
+            InRun(maker, run =>
             {
-                Square[] squares = run.Controls.OfType<GroupBox>().Single(g => g.Text == "Track").Controls.OfType<Square>().ToArray();
-                Assert.Equal(9, squares.Length);
+                GroupBox track = run.Controls.OfType<GroupBox>().Single(g => g.Text == "Track");
+                Square[] squares = track.Controls.OfType<Square>().ToArray();
+                Assert.Equal(12, squares.Length);
                 Assert.All(squares, s => Assert.False(s.Enabled));
                 Assert.Equal("1,1", Square(run, 1, 1).Text);
                 Assert.Equal(Color.Black, Square(run, 1, 0).BackColor);
                 Assert.NotEqual(Color.Black, Square(run, 2, 0).BackColor);
 
-                GroupBox[] indexes = run.Controls.OfType<GroupBox>().Where(g => g.Text == "").ToArray();
-                Assert.Equal(2, indexes.Length);
-                Assert.All(indexes, g => Assert.Equal(new[] { "0", "1", "2" }, g.Controls.OfType<Label>().Select(l => l.Text)));
+                // Rows are labelled on the right of the grid, columns below it.
+                Func<bool, string> indexes = right => string.Join(",", run.Controls.OfType<GroupBox>()
+                    .Single(g => g.Text == "" && g.Left > track.Left == right).Controls.OfType<Label>().Select(l => l.Text));
+                Assert.Equal("0,1,2", indexes(true));
+                Assert.Equal("0,1,2,3", indexes(false));
 
                 foreach (string name in new[] { "gbxTrain1", "gbxTrain2", "gbxTrain3", "gbxTrain4" })
                     Assert.False(Get<GroupBox>(run, name).Visible || Get<GroupBox>(run, name).Enabled);
