@@ -77,6 +77,9 @@ namespace TrackMaker4
 
         public Piece(Piece p)                // Copy constructor
         {
+            Dir = p.Dir;
+            Piece_Pics = p.Piece_Pics;
+            Turnout_Images = p.Turnout_Images;
             id = p.id;
             sin = p.sin;
             sout = p.sout;
