@@ -92,16 +92,21 @@ namespace TrackMaker4
         }
 
         /// <summary>
-        /// Non-numeric ID, X or Y text throws FormatException before DialogResult is set, so the
-        /// dialog is not closed.
+        /// X or Y text that is not a square of the grid is refused with a message before
+        /// DialogResult is set, so the dialog is not closed.
         /// </summary>
         private void bttnOk_Click(object sender, EventArgs e)
         {
             newt.Id = Convert.ToInt32(Convert.ToInt32(tbxId.Text));
             newt.Clr = Color.FromName(cmbboxColor.Text);
 
-            newt.Tx = Convert.ToInt32(tbxX.Text);
-            newt.Ty = Convert.ToInt32(tbxY.Text);
+            if (!int.TryParse(tbxX.Text, out x) || !int.TryParse(tbxY.Text, out y) || x < 0 || y < 0 || x >= xvals || y >= yvals)
+            {
+                MessageBox.Show("Invalid Spot for Train.");
+                return;
+            }
+            newt.Tx = x;
+            newt.Ty = y;
 
             // These values must match the LEFT, TOP, RIGHT and BOTTOM numbering that Piece uses.
             // Text matching no choice leaves the side unassigned here.

@@ -140,7 +140,7 @@ namespace TrackMaker4.Tests
         }
 
         /// <summary>Add Train with the dialog filled in; returns the messages it gave.</summary>
-        public static List<string> AddTrain(Run run, int x, int y, string from = "Left Side")
+        public static List<string> AddTrain(Run run, object x, object y, string from = "Left Side")
         {
             WhenShown<NewTrain>(d => true, d =>
             {
