@@ -28,7 +28,7 @@ namespace TrackMaker4
         const int MAX_TRAINS = 4; //max number of Trains
 
         private List<Train> Trains = new List<Train>(); //list of Trains on track
-        private Queue<Color> Current_Color = new Queue<Color>(); //list of "hidden" colors
+        private Dictionary<int, Color> Current_Color = new Dictionary<int, Color>(); //"hidden" color under each train, by train Id
 
         //colors available to choose from for the trains
         public string[] Colors;
@@ -91,7 +91,7 @@ namespace TrackMaker4
                     Train t = Trains[j];
                     if (activeSquare.X == taken_spots[t.Tx, t.Ty].X && activeSquare.Y == taken_spots[t.Tx, t.Ty].Y)
                     {
-                        Current_Color.Enqueue(activeSquare.BackColor);
+                        Current_Color[t.Id] = activeSquare.BackColor;
                         activeSquare.BackColor = t.Clr;
                     }
 
@@ -341,7 +341,7 @@ namespace TrackMaker4
                             {
                                 // The square's previous colour is saved so the first move can
                                 // restore it.
-                                Current_Color.Enqueue(activesquare.BackColor);
+                                Current_Color[A.Id] = activesquare.BackColor;
                                 activesquare.BackColor = A.Clr;
                                 activesquare.Text = A.Id.ToString();
                             }
@@ -514,10 +514,9 @@ namespace TrackMaker4
                             // and Ty. After the move these coordinates name the new square.
                             if (activesquare.X == taken_spots[a.Tx, a.Ty].X && activesquare.Y == taken_spots[a.Tx, a.Ty].Y)
                             {
-                                // Each placed or moved train enqueues one colour and each move
-                                // dequeues one. The queue is shared by all trains and is first in,
-                                // first out.
-                                activesquare.BackColor = Current_Color.Dequeue();
+                                // Each placed or moved train saves the colour of its square under
+                                // its own Id, and each move restores it.
+                                activesquare.BackColor = Current_Color[a.Id];
                                 activesquare.Text = "";
                             }
                         }
@@ -526,7 +525,7 @@ namespace TrackMaker4
                         {
                             if (activesquare.X == taken_spots[a.Tx, a.Ty].X && activesquare.Y == taken_spots[a.Tx, a.Ty].Y)
                             {
-                                Current_Color.Enqueue(activesquare.BackColor);
+                                Current_Color[a.Id] = activesquare.BackColor;
                                 activesquare.BackColor = a.Clr;
                                 activesquare.Text = a.Id.ToString();
                             }
@@ -569,10 +568,13 @@ namespace TrackMaker4
             else if (direction == DOWN)
                 A.Ty++;
 
+            // A step off the grid derails the train on the edge square it left.
+            bool offgrid = A.Tx < 0 || A.Ty < 0 || A.Tx >= Xvals || A.Ty >= Yvals;
+            if (offgrid) { A.Tx = tospot.X; A.Ty = tospot.Y; }
             // After the coordinate change this is the square just entered. It is passed as the
             // current square to Derailed, and tospot as the previous one.
             Square fromspot = TakenSpots[A.Tx, A.Ty];
-            if (Derailed(fromspot, tospot, A))
+            if (offgrid || Derailed(fromspot, tospot, A))
             {
                 SoundPlayer soundexplode = new SoundPlayer(Path.Combine(Dir, "Explosion.WAV"));
                 soundexplode.Play();
@@ -582,8 +584,9 @@ namespace TrackMaker4
                 Tcontrollers[A.Id].Controls.OfType<Button>().First(b => b.Text == "STOP").PerformClick();
                 A.Stopped = true;
 
+                // STOP TRAINS stays enabled, so the run of the other trains can still be stopped.
                 bttnGoTrains.Enabled = false;
-                bttnStopTrains.Enabled = false;
+                bttnStopTrains.Enabled = true;
 
                 //disable controller
                 foreach (GroupBox c in Tcontrollers)
@@ -756,8 +759,8 @@ namespace TrackMaker4
                             SetPiece(ref x, ref y, ref tmp_up, ref tmp_down, ref tmp_left, ref tmp_right, moveturn, enterticks);
                         }
 
-                    } while (checked_turnouts[x, y] != 2 && (x != x0 || y != y0));
-                 //quit if the pathfinder has been here or if it has looped back around on itself
+                    } while (x >= 0 && y >= 0 && x < xvals && y < yvals && checked_turnouts[x, y] != 2 && (x != x0 || y != y0));
+                 //quit if the pathfinder has left the grid, has been here or has looped back around on itself
                 } while (selected_turnout.Count > 0); //quit if there are no turnouts about to be selected
             }
         }
@@ -1055,10 +1058,10 @@ namespace TrackMaker4
                             soundcrash.Play();
 
                             // bttnStopTrains_Click stops the timer before the message box blocks, even
-                            // when a derailment has already disabled the button.
+                            // when the button is already disabled.
                             bttnStopTrains_Click(bttnStopTrains, EventArgs.Empty);
                             MessageBox.Show("Collision of Train " + a.Id.ToString() + " and Train " + b.Id.ToString());
-                            bttnGo1.Enabled = false;
+                            Tcontrollers[a.Id].Controls.OfType<Button>().First(c => c.Text == "GO").Enabled = false;
 
                             //disable controller
                             Tcontrollers[a.Id].Enabled = false;
@@ -1152,16 +1155,13 @@ namespace TrackMaker4
                 foreach (Square activeSquare in gbxRunGrid.Controls)
                 {
                     //remove all trains from board
-                    activeSquare.BackColor = Color.LightGray;
+                    activeSquare.BackColor = activeSquare.Is_Turnout ? Color.Black : Color.LightGray;
                     if (activeSquare.Is_Active)
                         activeSquare.Text = " ";
                 }
-                // Every colour saved for the removed trains is dropped, so the queue starts empty
-                // for the next placements.
-                while (Current_Color.Count != 0)
-                {
-                    Current_Color.Dequeue();
-                }
+                // Every colour saved for the removed trains is dropped, so none is left for the next
+                // placements.
+                Current_Color.Clear();
                 Trains = new List<Train>(); //removes all trains
 
                 Tcnt = 0;

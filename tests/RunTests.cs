@@ -72,6 +72,10 @@ namespace TrackMaker4.Tests
             InRun(Ring(), run =>
             {
                 Assert.Equal(new[] { "Invalid Spot for Train." }, AddTrain(run, 1, 1));
+                // Text that is no number, or a square beyond the grid, is refused in the dialog.
+                Assert.Equal(new[] { "Invalid Spot for Train." }, AddTrain(run, "a", 0));
+                Assert.Equal(new[] { "Invalid Spot for Train." }, AddTrain(run, 3, 0));
+                Assert.Empty(Trains(run));
                 AddTrain(run, 1, 0);
                 Assert.Equal(new[] { "Invalid Spot for Train." }, AddTrain(run, 1, 0));
                 Assert.Single(Trains(run));
@@ -211,6 +215,7 @@ namespace TrackMaker4.Tests
             Form1 maker = Grid(3, 2);
             Lay(maker, 1, 0, HORIZ);
             Lay(maker, 1, 1, HORIZ);
+            Lay(maker, 2, 1, HORIZ);    // train 1 runs off the grid's edge
             string log = Path.Combine(Environment.CurrentDirectory, "DerailFile.txt");
             File.Delete(log);
             InRun(maker, run =>
@@ -220,13 +225,14 @@ namespace TrackMaker4.Tests
                 Click(run, "bttnGoTrains");
                 Click(run, "bttnGo2");
 
-                Assert.Equal(new[] { "Train 1 crashed at 2,1. Derailed!" }, Tick(run, 9));
+                Assert.Equal(new[] { "Train 1 crashed at 2,1. Derailed!" }, Tick(run, 18));
                 GroupBox own = Get<GroupBox>(run, "gbxTrain2");
                 Assert.False(own.Enabled);
                 Assert.Equal(-1, Convert.ToInt32(own.Tag));
                 Assert.Equal(0, Get<NumericUpDown>(run, "nudSpeed2").Value);
                 Assert.True(Trains(run)[1].Stopped);
                 Assert.False(Get<Button>(run, "bttnGoTrains").Enabled);
+                Assert.True(Get<Button>(run, "bttnStopTrains").Enabled);
                 // The other train and its controller are untouched.
                 Assert.True(Get<GroupBox>(run, "gbxTrain1").Enabled);
                 Assert.Equal(1, Get<NumericUpDown>(run, "nudSpeed1").Value);
@@ -234,9 +240,12 @@ namespace TrackMaker4.Tests
 
                 Click(run, "bttnGo1");
                 Assert.Equal(new[] { "Train 0 crashed at 2,0. Derailed!" }, Tick(run, 9));
+                Click(run, "bttnStopTrains");
+                Assert.False(Field<Timer>(run, "tmrMoveTrains").Enabled);
             });
-            string record = "Previous Piece Out: 2|Current Piece In:3|***********************************";
-            Assert.Equal("DerailFile|X:2|Y:1|Train ID: 1|" + record + "|X:2|Y:0|Train ID: 0|" + record,
+            string end = "***********************************";
+            Assert.Equal("DerailFile|X:2|Y:1|Train ID: 1|Previous Piece Out: 2|Current Piece In:0|" + end
+                + "|X:2|Y:0|Train ID: 0|Previous Piece Out: 2|Current Piece In:3|" + end,
                 string.Join("|", File.ReadAllLines(log)));
         }
 
