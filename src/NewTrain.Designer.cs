@@ -68,7 +68,7 @@ namespace TrackMaker4
             this.gbxTrainStuff.TabIndex = 4;
             this.gbxTrainStuff.TabStop = false;
             this.gbxTrainStuff.Text = "Train";
-            this.gbxTrainStuff.Enter += new System.EventHandler(this.groupBox1_Enter);
+            this.gbxTrainStuff.Enter += new System.EventHandler(this.gbxTrainStuff_Enter);
             // 
             // tbxId
             // 

@@ -124,7 +124,7 @@ namespace TrackMaker4
             DialogResult = DialogResult.OK;
         }
 
-        private void groupBox1_Enter(object sender, EventArgs e)
+        private void gbxTrainStuff_Enter(object sender, EventArgs e)
         {
 
         }

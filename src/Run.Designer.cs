@@ -37,10 +37,10 @@ namespace TrackMaker4
             this.nudSpeed2 = new System.Windows.Forms.NumericUpDown();
             this.lblDirection2 = new System.Windows.Forms.Label();
             this.rbttnCounterClock2 = new System.Windows.Forms.RadioButton();
-            this.rbtnClockwise2 = new System.Windows.Forms.RadioButton();
+            this.rbttnClockwise2 = new System.Windows.Forms.RadioButton();
             this.gbxTrain3 = new System.Windows.Forms.GroupBox();
             this.pbx3 = new System.Windows.Forms.PictureBox();
-            this.button1 = new System.Windows.Forms.Button();
+            this.bttnStop3 = new System.Windows.Forms.Button();
             this.bttnGo3 = new System.Windows.Forms.Button();
             this.lblSpeed3 = new System.Windows.Forms.Label();
             this.nudSpeed3 = new System.Windows.Forms.NumericUpDown();
@@ -217,7 +217,7 @@ namespace TrackMaker4
             this.gbxTrain2.Controls.Add(this.nudSpeed2);
             this.gbxTrain2.Controls.Add(this.lblDirection2);
             this.gbxTrain2.Controls.Add(this.rbttnCounterClock2);
-            this.gbxTrain2.Controls.Add(this.rbtnClockwise2);
+            this.gbxTrain2.Controls.Add(this.rbttnClockwise2);
             this.gbxTrain2.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.gbxTrain2.Location = new System.Drawing.Point(506, 37);
             this.gbxTrain2.Name = "gbxTrain2";
@@ -234,7 +234,7 @@ namespace TrackMaker4
             this.pbx2.Size = new System.Drawing.Size(40, 40);
             this.pbx2.TabIndex = 12;
             this.pbx2.TabStop = false;
-            this.pbx2.Click += new System.EventHandler(this.pictureBox2_Click);
+            this.pbx2.Click += new System.EventHandler(this.pbx2_Click);
             // 
             // bttnStop2
             // 
@@ -301,24 +301,24 @@ namespace TrackMaker4
             this.rbttnCounterClock2.Text = "Counter Clockwise";
             this.rbttnCounterClock2.UseVisualStyleBackColor = true;
             // 
-            // rbtnClockwise2
+            // rbttnClockwise2
             // 
-            this.rbtnClockwise2.AutoSize = true;
-            this.rbtnClockwise2.Checked = true;
-            this.rbtnClockwise2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.rbtnClockwise2.Location = new System.Drawing.Point(10, 36);
-            this.rbtnClockwise2.Name = "rbtnClockwise2";
-            this.rbtnClockwise2.Size = new System.Drawing.Size(73, 17);
-            this.rbtnClockwise2.TabIndex = 2;
-            this.rbtnClockwise2.TabStop = true;
-            this.rbtnClockwise2.Text = "Clockwise";
-            this.rbtnClockwise2.UseVisualStyleBackColor = true;
-            this.rbtnClockwise2.CheckedChanged += new System.EventHandler(this.rbttnClockwise_CheckedChanged);
+            this.rbttnClockwise2.AutoSize = true;
+            this.rbttnClockwise2.Checked = true;
+            this.rbttnClockwise2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.rbttnClockwise2.Location = new System.Drawing.Point(10, 36);
+            this.rbttnClockwise2.Name = "rbttnClockwise2";
+            this.rbttnClockwise2.Size = new System.Drawing.Size(73, 17);
+            this.rbttnClockwise2.TabIndex = 2;
+            this.rbttnClockwise2.TabStop = true;
+            this.rbttnClockwise2.Text = "Clockwise";
+            this.rbttnClockwise2.UseVisualStyleBackColor = true;
+            this.rbttnClockwise2.CheckedChanged += new System.EventHandler(this.rbttnClockwise_CheckedChanged);
             // 
             // gbxTrain3
             // 
             this.gbxTrain3.Controls.Add(this.pbx3);
-            this.gbxTrain3.Controls.Add(this.button1);
+            this.gbxTrain3.Controls.Add(this.bttnStop3);
             this.gbxTrain3.Controls.Add(this.bttnGo3);
             this.gbxTrain3.Controls.Add(this.lblSpeed3);
             this.gbxTrain3.Controls.Add(this.nudSpeed3);
@@ -342,16 +342,16 @@ namespace TrackMaker4
             this.pbx3.TabIndex = 13;
             this.pbx3.TabStop = false;
             // 
-            // button1
+            // bttnStop3
             // 
-            this.button1.BackColor = System.Drawing.Color.Red;
-            this.button1.Location = new System.Drawing.Point(12, 96);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(75, 38);
-            this.button1.TabIndex = 10;
-            this.button1.Text = "STOP";
-            this.button1.UseVisualStyleBackColor = false;
-            this.button1.Click += new System.EventHandler(this.bttnStop_Click);
+            this.bttnStop3.BackColor = System.Drawing.Color.Red;
+            this.bttnStop3.Location = new System.Drawing.Point(12, 96);
+            this.bttnStop3.Name = "bttnStop3";
+            this.bttnStop3.Size = new System.Drawing.Size(75, 38);
+            this.bttnStop3.TabIndex = 10;
+            this.bttnStop3.Text = "STOP";
+            this.bttnStop3.UseVisualStyleBackColor = false;
+            this.bttnStop3.Click += new System.EventHandler(this.bttnStop_Click);
             // 
             // bttnGo3
             // 
@@ -608,9 +608,9 @@ namespace TrackMaker4
         private System.Windows.Forms.NumericUpDown nudSpeed2;
         private System.Windows.Forms.Label lblDirection2;
         private System.Windows.Forms.RadioButton rbttnCounterClock2;
-        private System.Windows.Forms.RadioButton rbtnClockwise2;
+        private System.Windows.Forms.RadioButton rbttnClockwise2;
         private System.Windows.Forms.GroupBox gbxTrain3;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button bttnStop3;
         private System.Windows.Forms.Button bttnGo3;
         private System.Windows.Forms.Label lblSpeed3;
         private System.Windows.Forms.NumericUpDown nudSpeed3;

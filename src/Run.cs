@@ -1126,7 +1126,7 @@ namespace TrackMaker4
             
         }
 
-        private void pictureBox2_Click(object sender, EventArgs e)
+        private void pbx2_Click(object sender, EventArgs e)
         {
 
         }
