@@ -94,11 +94,6 @@ namespace TrackMaker4
                         Current_Color[t.Id] = activeSquare.BackColor;
                         activeSquare.BackColor = t.Clr;
                     }
-
-                    if (activeSquare.X == taken_spots[t.Tx, t.Ty].X && activeSquare.Y == taken_spots[t.Tx, t.Ty].Y)
-                    {
-                        activeSquare.BackColor = t.Clr;
-                    }
                 }
                 activeSquare.Enabled = false;
             }
@@ -135,7 +130,7 @@ namespace TrackMaker4
         {
             int grid_horizontal_margin = 15;
             gbxRunGrid = new GroupBox();
-            gbxRunGrid.Width = Xvals * 30 + grid_horizontal_margin; ;
+            gbxRunGrid.Width = Xvals * 30 + grid_horizontal_margin;
             gbxRunGrid.Height = Yvals * 30 + grid_horizontal_margin;
             gbxRunGrid.Location = new Point(grid_horizontal_margin, grid_horizontal_margin * 2);
             gbxRunGrid.Text = "Track";
@@ -176,7 +171,7 @@ namespace TrackMaker4
                             Text = i.ToString() + "," + j.ToString(),
                             Location = new Point(i * 27 + grid_horizontal_margin,
                             j * 27 + grid_horizontal_margin),
-                            Size = new System.Drawing.Size(30, 30),
+                            Size = new Size(30, 30),
                             Is_Turnout = false,
                             Is_Active = false,
                             X = i,
@@ -192,7 +187,7 @@ namespace TrackMaker4
                             Image = taken_spots[i, j].Image,
                             Location = new Point(i * 27 + grid_horizontal_margin,
                             j * 27 + grid_horizontal_margin),
-                            Size = new System.Drawing.Size(30, 30),
+                            Size = new Size(30, 30),
                             CurrentPiece = taken_spots[i, j].CurrentPiece,
                             Is_Active = taken_spots[i, j].Is_Active,
                             Pieces = taken_spots[i,j].Pieces,
@@ -209,7 +204,6 @@ namespace TrackMaker4
             //bottom indeces
             gbxIndexLabelsC.Height = 30 + grid_horizontal_margin;
             gbxIndexLabelsC.Width = gbxRunGrid.Width;
-            tempx = gbxRunGrid.Width + gbxRunGrid.Location.X;
             tempy = gbxRunGrid.Height + gbxRunGrid.Location.Y;
             tempx = gbxRunGrid.Location.X;
             gbxIndexLabelsC.Location = new Point(tempx, tempy);
@@ -352,7 +346,7 @@ namespace TrackMaker4
                         Tcontrollers[Tcnt].Text = train;
                         foreach (Control c in Tcontrollers[Tcnt].Controls)
                         {
-                            if (c.GetType() == pbx1.GetType())
+                            if (c is PictureBox)
                             {
                                 c.BackColor = A.Clr;
                             }
@@ -551,7 +545,7 @@ namespace TrackMaker4
             // position.
             int direction = 10;
             // This is the square the train stands on before the step.
-            Square tospot = TakenSpots[A.Tx, A.Ty];
+            Square previous = TakenSpots[A.Tx, A.Ty];
             if (A.Clockwise)
                 direction = TakenSpots[A.Tx, A.Ty].CurrentPiece.Out;
             else if (!A.Clockwise)
@@ -570,11 +564,10 @@ namespace TrackMaker4
 
             // A step off the grid derails the train on the edge square it left.
             bool offgrid = A.Tx < 0 || A.Ty < 0 || A.Tx >= Xvals || A.Ty >= Yvals;
-            if (offgrid) { A.Tx = tospot.X; A.Ty = tospot.Y; }
-            // After the coordinate change this is the square just entered. It is passed as the
-            // current square to Derailed, and tospot as the previous one.
-            Square fromspot = TakenSpots[A.Tx, A.Ty];
-            if (offgrid || Derailed(fromspot, tospot, A))
+            if (offgrid) { A.Tx = previous.X; A.Ty = previous.Y; }
+            // After the coordinate change this is the square just entered.
+            Square current = TakenSpots[A.Tx, A.Ty];
+            if (offgrid || Derailed(current, previous, A))
             {
                 SoundPlayer soundexplode = new SoundPlayer(Path.Combine(Dir, "Explosion.WAV"));
                 soundexplode.Play();
@@ -589,21 +582,15 @@ namespace TrackMaker4
                 bttnStopTrains.Enabled = true;
 
                 //disable controller
-                foreach (GroupBox c in Tcontrollers)
-                {
-                    Tcontrollers[A.Id].Enabled = false;
-                }
+                Tcontrollers[A.Id].Enabled = false;
                 // A Tag of -1 keeps bttnGoTrains_Click from enabling this controller again.
                 Tcontrollers[A.Id].Tag = -1;
 
                 MessageBox.Show("Train " + A.Id.ToString() + " crashed at " + A.Tx + "," + A.Ty + ". Derailed!");
 
-                int x = A.Tx;
-                int y = A.Ty;
-                int t = A.Id;
                 // The log records the In side of the entered piece and the Out side of the piece
                 // that was left.
-                derail_to_file(x, y, t.ToString(), fromspot.CurrentPiece.In, tospot.CurrentPiece.Out);
+                derail_to_file(A.Tx, A.Ty, A.Id.ToString(), current.CurrentPiece.In, previous.CurrentPiece.Out);
             }
         }
 
@@ -703,11 +690,8 @@ namespace TrackMaker4
                                 next_turnout++;
                                 selected_turnout.Add(taken_spots[x, y]); //add current turnout to queue
 
-                                bool advancetrain = false;
-                                bool enterticks = true;
                                 taken_spots[x, y].Set_Current_Piece(0);
-                                advancetrain = true;
-                                SetPiece(ref x, ref y, ref tmp_up, ref tmp_down, ref tmp_left, ref tmp_right, advancetrain, enterticks);
+                                SetPiece(ref x, ref y, ref tmp_up, ref tmp_down, ref tmp_left, ref tmp_right, advance: true, set_io: true);
                                 
                                 ARup.Add(tmp_up);
                                 ARdown.Add(tmp_down);
@@ -742,9 +726,7 @@ namespace TrackMaker4
 
                                 sqt = taken_spots[x,y];
                                 taken_spots[x, y].Set_Current_Piece(1);
-                                bool advancetrain = true;
-                                bool enterticks = true;
-                                SetPiece(ref x, ref y, ref tmp_up, ref tmp_down, ref tmp_left, ref tmp_right, advancetrain, enterticks);
+                                SetPiece(ref x, ref y, ref tmp_up, ref tmp_down, ref tmp_left, ref tmp_right, advance: true, set_io: true);
                                 next_turnout--;
                                 sqt.Set_Current_Piece(0);
                             }
@@ -754,9 +736,7 @@ namespace TrackMaker4
                         else //normal cases
                         {
                             checked_turnouts[x, y] = 2;
-                            bool moveturn = true;
-                            bool enterticks = true;
-                            SetPiece(ref x, ref y, ref tmp_up, ref tmp_down, ref tmp_left, ref tmp_right, moveturn, enterticks);
+                            SetPiece(ref x, ref y, ref tmp_up, ref tmp_down, ref tmp_left, ref tmp_right, advance: true, set_io: true);
                         }
 
                     } while (x >= 0 && y >= 0 && x < xvals && y < yvals && checked_turnouts[x, y] != 2 && (x != x0 || y != y0));
@@ -766,14 +746,13 @@ namespace TrackMaker4
         }
         /// <summary>
         /// Sets In/Out of the piece at x,y from the side flags u, d, l and ri. When advance is
-        /// true, it also updates the flags and steps x or y to the next square. The values 2 to 5
-        /// compared below equal TLP, TRP, BLP and BRP. A curve entered from a side that none of its
-        /// branches handles is left unchanged and not advanced.
+        /// true, it also updates the flags and steps x or y to the next square. A curve entered from
+        /// a side that none of its branches handles is left unchanged and not advanced.
         /// </summary>
         private void SetPiece(ref int x, ref int y, ref int u, ref int d, ref int l, ref int ri, bool advance, bool set_io)
         {
             //T Piece
-            if (taken_spots[x, y].CurrentPiece.Id == 3)
+            if (taken_spots[x, y].CurrentPiece.Id == TRP)
             {
                 if (ri == 2) //coming from the right compass direction
                 {
@@ -809,7 +788,7 @@ namespace TrackMaker4
                 }
             }//end T-Piece
              //Reverse T Case 
-            else if (taken_spots[x, y].CurrentPiece.Id == 2)
+            else if (taken_spots[x, y].CurrentPiece.Id == TLP)
             {
                 if (u == 2) //coming from the bottom
                 {
@@ -845,7 +824,7 @@ namespace TrackMaker4
                 }
             }//end Reverse T Case
              //Reverse L Case
-            else if (taken_spots[x, y].CurrentPiece.Id == 5)
+            else if (taken_spots[x, y].CurrentPiece.Id == BRP)
             {
                 if (d == 2) //coming from the down(top) case
                 {
@@ -881,7 +860,7 @@ namespace TrackMaker4
                 }
             }//end Reverse L Case
              //L Case
-            else if (taken_spots[x, y].CurrentPiece.Id == 4)
+            else if (taken_spots[x, y].CurrentPiece.Id == BLP)
             {
                 if (l == 2) //coming from the left case
                 {
@@ -1084,21 +1063,18 @@ namespace TrackMaker4
         //detects derailment
         private bool Derailed(Square current, Square previous, Train T)
         {
-            int a = current.CurrentPiece.Id;
-            int b = previous.CurrentPiece.Id;
-
             if (T.Clockwise)
             {
                 //cross account for vertical and horizontal cases
                 if (!current.Is_Active || !previous.Is_Active)
                     return true;
-                else if (previous.CurrentPiece.Out == 2 && current.CurrentPiece.In == 0)
+                else if (previous.CurrentPiece.Out == RIGHT && current.CurrentPiece.In == LEFT)
                     return false;
-                else if (previous.CurrentPiece.Out == 3 && current.CurrentPiece.In == 1)
+                else if (previous.CurrentPiece.Out == DOWN && current.CurrentPiece.In == UP)
                     return false;
-                else if (previous.CurrentPiece.Out == 0 && current.CurrentPiece.In == 2)
+                else if (previous.CurrentPiece.Out == LEFT && current.CurrentPiece.In == RIGHT)
                     return false;
-                else if (previous.CurrentPiece.Out == 1 && current.CurrentPiece.In == 3)
+                else if (previous.CurrentPiece.Out == UP && current.CurrentPiece.In == DOWN)
                     return false;
                 else
                     return true;
@@ -1107,13 +1083,13 @@ namespace TrackMaker4
                 //cross account for vertical and horizontal cases
                 if (!current.Is_Active || !previous.Is_Active)
                     return true;
-                else if (previous.CurrentPiece.In == 2 && current.CurrentPiece.Out == 0)
+                else if (previous.CurrentPiece.In == RIGHT && current.CurrentPiece.Out == LEFT)
                     return false;
-                else if (previous.CurrentPiece.In == 3 && current.CurrentPiece.Out == 1)
+                else if (previous.CurrentPiece.In == DOWN && current.CurrentPiece.Out == UP)
                     return false;
-                else if (previous.CurrentPiece.In == 0 && current.CurrentPiece.Out == 2)
+                else if (previous.CurrentPiece.In == LEFT && current.CurrentPiece.Out == RIGHT)
                     return false;
-                else if (previous.CurrentPiece.In == 1 && current.CurrentPiece.Out == 3)
+                else if (previous.CurrentPiece.In == UP && current.CurrentPiece.Out == DOWN)
                     return false;
                 else
                     return true;
@@ -1171,9 +1147,8 @@ namespace TrackMaker4
                     c.Hide();//hides all controllers
                     foreach (Control d in c.Controls)
                     {
-                        NumericUpDown u = new NumericUpDown();
                         d.Enabled = true;
-                        if (d.GetType() == u.GetType())
+                        if (d is NumericUpDown)
                         {
                             d.Text = "0"; //reset speed
                         }
