@@ -97,7 +97,7 @@ namespace TrackMaker4
         /// </summary>
         private void bttnOk_Click(object sender, EventArgs e)
         {
-            newt.Id = Convert.ToInt32(Convert.ToInt32(tbxId.Text));
+            newt.Id = Convert.ToInt32(tbxId.Text);
             newt.Clr = Color.FromName(cmbboxColor.Text);
 
             if (!int.TryParse(tbxX.Text, out x) || !int.TryParse(tbxY.Text, out y) || x < 0 || y < 0 || x >= xvals || y >= yvals)

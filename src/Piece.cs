@@ -69,10 +69,10 @@ namespace TrackMaker4
                 Image.FromFile(Path.Combine(Dir, "Blank.jpg"))
             };
 
-            id = 0;
-            sin = 3;
-            sout = 1;
-            image = Piece_Pics[0];
+            id = VERT;
+            sin = BOTTOM;
+            sout = TOP;
+            image = Piece_Pics[VERT];
         }
 
         public Piece(Piece p)                // Copy constructor
@@ -178,24 +178,24 @@ namespace TrackMaker4
         ############################################################*/
         private int Set_In(int i)
         {
-            if (i == BRP) // If the id is 5, assign the in value to 1
+            if (i == BRP) // If the id is 5, assign the in value to TOP
             {
-                return 1;
+                return TOP;
             }
 
             else if (i == BLP) // Same as comment above, and so on...
             {
-                return 2;
+                return RIGHT;
             }
 
             else if (i == TLP)
             {
-                return 3;
+                return BOTTOM;
             }
 
             else if (i == TRP)
             {
-                return 0;
+                return LEFT;
             }
 
             else if (i == VERT || i == HORIZ)
@@ -219,22 +219,22 @@ namespace TrackMaker4
         {
             if (i == BRP)
             {
-                return 0;
+                return LEFT;
             }
 
             else if (i == BLP)
             {
-                return 1;
+                return TOP;
             }
 
             else if (i == TLP)
             {
-                return 2;
+                return RIGHT;
             }
 
             else if (i == TRP)
             {
-                return 3;
+                return BOTTOM;
             }
 
             else if (i == VERT || i == HORIZ)
