@@ -563,7 +563,7 @@ namespace TrackMaker4
                 A.Ty++;
 
             // A step off the grid derails the train on the edge square it left.
-            bool offgrid = A.Tx < 0 || A.Ty < 0 || A.Tx >= Xvals || A.Ty >= Yvals;
+            bool offgrid = !OnGrid(A.Tx, A.Ty);
             if (offgrid) { A.Tx = previous.X; A.Ty = previous.Y; }
             // After the coordinate change this is the square just entered.
             Square current = TakenSpots[A.Tx, A.Ty];
@@ -592,6 +592,12 @@ namespace TrackMaker4
                 // that was left.
                 derail_to_file(A.Tx, A.Ty, A.Id.ToString(), current.CurrentPiece.In, previous.CurrentPiece.Out);
             }
+        }
+
+        // True when x, y is a square of the grid.
+        private bool OnGrid(int x, int y)
+        {
+            return x >= 0 && y >= 0 && x < xvals && y < yvals;
         }
 
         /// <summary>
@@ -739,7 +745,7 @@ namespace TrackMaker4
                             SetPiece(ref x, ref y, ref tmp_up, ref tmp_down, ref tmp_left, ref tmp_right, advance: true, set_io: true);
                         }
 
-                    } while (x >= 0 && y >= 0 && x < xvals && y < yvals && checked_turnouts[x, y] != 2 && (x != x0 || y != y0));
+                    } while (OnGrid(x, y) && checked_turnouts[x, y] != 2 && (x != x0 || y != y0));
                  //quit if the pathfinder has left the grid, has been here or has looped back around on itself
                 } while (selected_turnout.Count > 0); //quit if there are no turnouts about to be selected
             }
